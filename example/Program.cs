@@ -14,9 +14,7 @@ public static class Program
 		for (int frame = 1; frame <= seconds * 30; frame++)
 		{
 			if (frame % 30 == 0 && Scenes.hero != null) Engine.Tap(KeyCode.Mouse0);
-			string before = Scenes.tip?.text;
 			Engine.Step(1f / 30);
-			if (Environment.GetEnvironmentVariable("TRACE") != null && Scenes.tip != null && Scenes.tip.text != before) Console.WriteLine("  f" + frame + " tip " + Scenes.tip.text + " posplay=" + player.posplay);
 			if (frame % 30 != 0) continue;
 			if (Scenes.hero == null)
 			{

@@ -79,7 +79,7 @@ public static class Scenes
 		sight.AddComponent<Collider>().radius = 20;
 		var slash = Make("slash", parent: body.transform);
 		slash.AddComponent<slashbullet>();
-		slash.AddComponent<CapsuleCollider>().radius = 3;
+		slash.AddComponent<CapsuleCollider>().radius = 4;
 		hero.ProjectSP = Shot("ProjectSP");
 		hero.Supportset = Shot("Support-set");
 		var blank = Prefab(Make("effect"));
@@ -89,12 +89,12 @@ public static class Scenes
 		pets = new GameObject[6];
 		for (int n = 1; n <= 6; n++)
 		{
-			var pet = Make("pet" + n, "follower", new Vector3(16, -15 - 5 * n));
+			var pet = Make("pet" + n, pos: new Vector3(16, -15 - 5 * n));
 			pet.AddComponent<SkeletonAnimation>();
 			var follow = pet.AddComponent<petcontroller>();
 			follow.targepos = body.transform;
 			follow.main = hero;
-			follow.timeskip = 0.1f * n;
+			follow.timeskip = 0.05f * n;
 			follow.petspeed = 100;
 			pet.AddComponent<petcontroller2>();
 			var skin = pet.AddComponent<ChangeSkinPet>();
@@ -145,7 +145,7 @@ public static class Scenes
 
 	static GameObject Shot(string name)
 	{
-		var shot = Make(name);
+		var shot = Make(name, "shot");
 		shot.AddComponent<AttackEnemy>();
 		shot.AddComponent<Collider>();
 		return Prefab(shot);

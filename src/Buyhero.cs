@@ -36,7 +36,7 @@ public class Buyhero : MonoBehaviour {
 					isunlocklist[i] = true;
 					btngoldvalue[i].GetComponent<Text>().text = "PLAY";
 					Destroy(btngoldvalue[i +9]);
-					btngoldvalue[i].transform.position = new Vector3( btngoldvalue[i].transform.position.x, btngoldvalue[i].transform.position.y + 1, btngoldvalue[charindex].transform.position.z);
+					btngoldvalue[i].transform.position = new Vector3( btngoldvalue[i].transform.position.x, btngoldvalue[i].transform.position.y + 1, btngoldvalue[i].transform.position.z);
 					btngoldvalue[i].transform.parent.gameObject.transform.position = new Vector3( btngoldvalue[i].transform.parent.gameObject.transform.position.x-1.0f, btngoldvalue[i].transform.parent.gameObject.transform.position.y + 4.2f, btngoldvalue[i].transform.parent.gameObject.transform.position.z);
 					Destroy(btngem[i]);
 				}
@@ -53,8 +53,7 @@ public class Buyhero : MonoBehaviour {
 				{
 					Destroy(btngem[i]);
 				}
-				// GetInt returns 1 for an unlocked hero, so this matches only for i equal to 1.
-				if(PlayerPrefs.GetInt("unlockchar" + i )== i && btngoldvalue[i] != null)
+				if(PlayerPrefs.GetInt("unlockchar" + i )== 1 && btngoldvalue[i] != null)
 				{
 					btngoldvalue[i].GetComponent<Text>().text = "PLAY";
 					btngoldvalue[i].GetComponent<RectTransform>().localPosition = new Vector3(11,0.6F, 0);
@@ -98,7 +97,7 @@ public class Buyhero : MonoBehaviour {
 					PlayerPrefs.SetInt("CHAR_INDEX",charindex);
 				}
 				else
-					if (intgxu != coin)
+					if (intgxu + coin >= 0)
 					{	
 						Debug.Log ("enough money!");
 						PlayerPrefs.SetInt("CHAR_INDEX",charindex);
@@ -145,13 +144,11 @@ public class Buyhero : MonoBehaviour {
 						Debug.Log ("hero" +charindex + "gem" + gem);
 						int intgxu = PlayerPrefs.GetInt("keydiamond");
 						 
-						// isunlocklist is filled only in Start, so heroes bought this session are
-						// read as locked here.
-						if(isunlocklist[charindex])
+						if(PlayerPrefs.HasKey("unlockchar" + charindex))
 						{
 							PlayerPrefs.SetInt("CHAR_INDEX",charindex);
 						}
-						else if (intgxu != gem)
+						else if (intgxu + gem >= 0)
 						{	
 							Debug.Log ("enough money gem!");
 							PlayerPrefs.SetInt("CHAR_INDEX",charindex);

@@ -50,9 +50,7 @@ public class Store : MonoBehaviour {
 			cangetfreegem = true;
 		}
 		
-		// TimeSpan.Minutes is only the minutes part, 0 to 59, so after an hour the wait counts
-		// from zero again.
-		if(countdowntime.Minutes >=6){
+		if(countdowntime.TotalMinutes >=6){
 			freegem_obj.GetComponent<Button>().interactable = true;
 			cangetfreegem = true;
 		}
@@ -80,12 +78,12 @@ public class Store : MonoBehaviour {
 			firsttime = true;
 		}
 		
-		if(countdowntime.Minutes >=6 && !cangetfreegem){
+		if(countdowntime.TotalMinutes >=6 && !cangetfreegem){
 			cangetfreegem = true;
 			freegem_obj.GetComponent<Button>().interactable = true;
 		}
 		// The button is locked while under 6 minutes have passed, unless no claim was ever saved.
-		if(countdowntime.Minutes <6 && countdowntime.Minutes != -1 && !firsttime)
+		if(countdowntime.TotalMinutes <6 && countdowntime.Minutes != -1 && !firsttime)
 		{
 			if(freegem_obj.GetComponent<Button>().interactable == true)
 				freegem_obj.GetComponent<Button>().interactable = false;

@@ -18,7 +18,7 @@ public class player : MonoBehaviour {
 	public static bool blocksaveme;
 	public static bool pause;
 
-	public float jumpspeed = 120;
+	public float jumpspeed = 60;
 	public GameObject ProjectSP;
 	public GameObject Supportset;
 	// The scene's follower pets "pet1" to "pet6", switched off until caught.
