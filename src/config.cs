@@ -10,24 +10,19 @@ public class config {
 	public static float maxenemy = 2;
 
 	public static void elo1(){
-		speedY = 20;
-		accel = 2;
-		enemypersecond = 0.5f;
-		acelenemy = 0.25f;
-		maxenemy = 2;
+		preset(20, 2, 0.5f, 0.25f, 2);
 	}
 	public static void elo2(){
-		speedY = 22;
-		accel = 3;
-		enemypersecond = 0.75f;
-		acelenemy = 0.35f;
-		maxenemy = 2.5f;
+		preset(22, 3, 0.75f, 0.35f, 2.5f);
 	}
 	public static void elo3(){
-		speedY = 25;
-		accel = 4;
-		enemypersecond = 1;
-		acelenemy = 0.5f;
-		maxenemy = 3;
+		preset(25, 4, 1, 0.5f, 3);
+	}
+	static void preset(float speed, float acceleration, float enemies, float enemyacceleration, float max){
+		speedY = speed;
+		accel = acceleration;
+		enemypersecond = enemies;
+		acelenemy = enemyacceleration;
+		maxenemy = max;
 	}
 }

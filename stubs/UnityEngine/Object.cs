@@ -27,7 +27,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Object other ? this == other : o == null && destroyed; }
 		public override int GetHashCode() { return base.GetHashCode(); }
-		public static implicit operator bool(Object o) { return o != null; }
 
 		public static Object Instantiate(Object original)
 		{
@@ -114,9 +113,7 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get; private set; }
-		public GameObject gameObject { get { return this; } }
 
-		public GameObject() : this("New Game Object") { }
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
