@@ -27,7 +27,6 @@ namespace UnityEngine
 		/// <summary>Takes obj and its children out of the running scene, so that only its clones run.</summary>
 		public static void Prefab(GameObject obj)
 		{
-			obj.prefab = true;
 			objects.Remove(obj);
 			foreach (var child in obj.transform.children) Prefab(child.gameObject);
 		}

@@ -109,7 +109,6 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool prefab;
 		public string tag = "Untagged";
 		public bool activeSelf { get; internal set; } = true;
 		public Transform transform { get; private set; }
