@@ -39,7 +39,7 @@ public static class Scenes
 	public static void Game()
 	{
 		var camera = Make("Main Camera", pos: new Vector3(0, 0, -10));
-		camera.AddComponent<Camera>();
+		camera.AddComponent<Camera>().orthographicSize = 25;
 		camera.AddComponent<staticSpeed>().googleAnalytics = camera.AddComponent<GoogleAnalyticsV3>();
 
 		var background = Make("background");
@@ -221,7 +221,7 @@ public static class Scenes
 				enemy.AddComponent<sandbulletcontroller>().bullet = sand;
 			}
 			else if (name.StartsWith("Peasant"))
-				enemy.AddComponent<verticalMovementEnemy>().moveMentSpeed = 3;
+				enemy.AddComponent<verticalMovementEnemy>().moveMentSpeed = -3;
 			else if (name == "powerMan")
 				enemy.AddComponent<powerMancontroller>();
 			else

@@ -272,6 +272,23 @@ public class GameTests : Play
 	}
 
 	[Fact]
+	public void Peasants_face_the_way_they_walk_and_turn_at_the_edges()
+	{
+		QuietGame();
+		var peasant = Enemy(17, new Vector3(0, 45)).transform;
+		Engine.Step(1f / 30);
+		bool turned = false;
+		for (int i = 0; i < 60; i++)
+		{
+			float x = peasant.position.x, facing = peasant.localScale.x;
+			Engine.Step(1f / 30);
+			Assert.Equal(Math.Sign(facing), Math.Sign(peasant.position.x - x));
+			turned |= facing > 0;
+		}
+		Assert.True(turned);
+	}
+
+	[Fact]
 	public void The_slash_kills_enemy2_and_ninjas_in_the_jump_path()
 	{
 		QuietGame();

@@ -223,6 +223,7 @@ public class MenuTests : Play, IDisposable
 		shop.shop_obj[2].SetActive(open);
 		shop.maincam_obj = new GameObject("camera");
 		shop.bgmusic = new GameObject("music");
+		shop.gameObject.AddComponent<Collider>();
 		Frame();
 		Engine.Click(shop.gameObject);
 		Assert.Equal(!open, shop.shop_obj[0].activeSelf);
@@ -332,7 +333,8 @@ public class MenuTests : Play, IDisposable
 	public void PauseClickSetsFlagAndResumeRestoresTime()
 	{
 		pausebtn.presspause = false;
-		Engine.Click(new GameObject("pause").AddComponent<pausebtn>().gameObject);
+		var pause = new GameObject("pause", typeof(Collider)).AddComponent<pausebtn>();
+		Engine.Click(pause.gameObject);
 		Assert.True(pausebtn.presspause);
 		var resume = new GameObject("resume").AddComponent<resume>();
 		resume.tutorials = new GameObject("tutorials");
@@ -391,9 +393,18 @@ public class MenuTests : Play, IDisposable
 		var sprite = bet.AddComponent<SpriteRenderer>();
 		var collider = bet.AddComponent<Collider>();
 		bet.AddComponent<returneff>();
+		var clicks = bet.AddComponent<clickcount>();
 		Run(0.5f);
+		Engine.Click(bet);
 		Assert.Equal(locked ? Grey : White, sprite.color);
 		Assert.Equal(!locked, collider.enabled);
+		Assert.Equal(locked ? 0 : 1, clicks.count);
+	}
+
+	class clickcount : MonoBehaviour
+	{
+		public int count;
+		void OnMouseDown() { count++; }
 	}
 
 	[Fact]

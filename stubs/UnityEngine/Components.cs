@@ -17,7 +17,7 @@ namespace UnityEngine
 
 	public class Camera : Behaviour
 	{
-		public float orthographicSize = 25, depth;
+		public float orthographicSize = 5, depth;
 	}
 
 	public class Canvas : Behaviour { }

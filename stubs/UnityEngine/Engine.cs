@@ -34,9 +34,11 @@ namespace UnityEngine
 		/// <summary>A press and release of key, seen by the next frame.</summary>
 		public static void Tap(KeyCode key) { Input.tapped.Add(key); }
 
-		/// <summary>A click on obj: OnMouseDown, then OnMouseUp.</summary>
+		/// <summary>A click on obj: OnMouseDown, then OnMouseUp, only through an active object's enabled Collider.</summary>
 		public static void Click(GameObject obj)
 		{
+			var collider = obj.GetComponent<Collider>();
+			if (!obj.activeInHierarchy || collider == null || !collider.enabled) return;
 			foreach (var m in Scripts(obj)) Send(m, "OnMouseDown");
 			foreach (var m in Scripts(obj)) Send(m, "OnMouseUp");
 		}
