@@ -333,8 +333,7 @@ public class MenuTests : Play, IDisposable
 	public void PauseClickSetsFlagAndResumeRestoresTime()
 	{
 		pausebtn.presspause = false;
-		var pause = new GameObject("pause", typeof(Collider)).AddComponent<pausebtn>();
-		Engine.Click(pause.gameObject);
+		Engine.Click(new GameObject("pause", typeof(Collider)).AddComponent<pausebtn>().gameObject);
 		Assert.True(pausebtn.presspause);
 		var resume = new GameObject("resume").AddComponent<resume>();
 		resume.tutorials = new GameObject("tutorials");
