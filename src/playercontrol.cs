@@ -78,8 +78,8 @@ public class playercontrol : MonoBehaviour
                 skeletonAnimation.state.SetAnimation(0, status_jump, true);
 		    }	
 			}
-			// After spaceanimetion seconds in "jump", returns to a looping crawl at timeScale 3.
-			if(skeletonAnimation.AnimationName == "jump"){
+			// After spaceanimetion seconds in the hero's jump, returns to a looping crawl at timeScale 3.
+			if(skeletonAnimation.AnimationName == status_jump){
 				// A timespace of 0 means no countdown is running, so a new one starts.
 				if(timespace==0){
 					timespace = spaceanimetion;

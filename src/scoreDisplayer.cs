@@ -47,69 +47,63 @@ public class scoreDisplayer : MonoBehaviour {
 			}
 			else if(!PlayerPrefs.HasKey("unlock2k") && score>=2000)
 			{
-				// The balance is read before the report. On success the reward is that balance
-				// plus 200, and the unlock flag stops the tier from paying again.
-				int currencoin=PlayerPrefs.GetInt("keysu");
+				// On success 200 is added to the balance as it stands then, and the unlock flag stops
+				// the tier from paying again.
 				Social.ReportProgress("ACHIEVEMENT_ID_2K", 100.0f, (bool success) => {
 					// handle success or failure
 					if(success){
 						PlayerPrefs.SetInt("unlock2k",1);
-						PlayerPrefs.SetInt("keysu",currencoin+200);
+						PlayerPrefs.SetInt("keysu",PlayerPrefs.GetInt("keysu")+200);
 					}
 				});
 			}
 			else if(!PlayerPrefs.HasKey("unlock4k") && score>=4000)
 			{
-				int currencoin=PlayerPrefs.GetInt("keysu");
 				Social.ReportProgress("ACHIEVEMENT_ID_4K", 100.0f, (bool success) => {
 					// handle success or failure
 					if(success){
 						PlayerPrefs.SetInt("unlock4k",1);
-						PlayerPrefs.SetInt("keysu",currencoin+400);
+						PlayerPrefs.SetInt("keysu",PlayerPrefs.GetInt("keysu")+400);
 					}
 				});
 			}
 			else if(!PlayerPrefs.HasKey("unlock6k") && score>=6000)
 			{
-				int currencoin=PlayerPrefs.GetInt("keysu");
 				Social.ReportProgress("ACHIEVEMENT_ID_6K", 100.0f, (bool success) => {
 					// handle success or failure
 					if(success){
 						PlayerPrefs.SetInt("unlock6k",1);
-						PlayerPrefs.SetInt("keysu",currencoin+600);
+						PlayerPrefs.SetInt("keysu",PlayerPrefs.GetInt("keysu")+600);
 					}
 				});
 			}
 			else if(!PlayerPrefs.HasKey("unlock8k") && score>=8000)
 			{
-				int currencoin=PlayerPrefs.GetInt("keysu");
 				Social.ReportProgress("ACHIEVEMENT_ID_8K", 100.0f, (bool success) => {
 					// handle success or failure
 					if(success){
 						PlayerPrefs.SetInt("unlock8k",1);
-						PlayerPrefs.SetInt("keysu",currencoin+800);
+						PlayerPrefs.SetInt("keysu",PlayerPrefs.GetInt("keysu")+800);
 					}
 				});
 			}
 			else if(!PlayerPrefs.HasKey("unlock10k") && score>=10000)
 			{
-				int currencoin=PlayerPrefs.GetInt("keysu");
 				Social.ReportProgress("ACHIEVEMENT_ID_10K", 100.0f, (bool success) => {
 					// handle success or failure
 					if(success){
 						PlayerPrefs.SetInt("unlock10k",1);
-						PlayerPrefs.SetInt("keysu",currencoin+1000);
+						PlayerPrefs.SetInt("keysu",PlayerPrefs.GetInt("keysu")+1000);
 					}
 				});
 			}
 			else if(!PlayerPrefs.HasKey("unlock15k") && score>=15000)
 			{
-				int currencoin=PlayerPrefs.GetInt("keysu");
 				Social.ReportProgress("ACHIEVEMENT_ID_15K", 100.0f, (bool success) => {
 					// handle success or failure
 					if(success){
 						PlayerPrefs.SetInt("unlock15k",1);
-						PlayerPrefs.SetInt("keysu",currencoin+1500);
+						PlayerPrefs.SetInt("keysu",PlayerPrefs.GetInt("keysu")+1500);
 					}
 				});
 			}

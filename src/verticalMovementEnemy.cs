@@ -23,17 +23,16 @@ public class verticalMovementEnemy : MonoBehaviour {
 		// Walk speed grows with player health.
 		myTransform.Translate(moveMentSpeed*Time.deltaTime*player.health,0,0);
 
-		// Edges are checked only every 0.3 s, which gives the enemy time to get back inside ±8
-		// before it could turn again.
+		// Edges are checked only every 0.3 s; past an edge the enemy always turns back inside ±8.
 		if(Time.timeSinceLevelLoad - changedTime>0.3f){
 			changedTime=Time.timeSinceLevelLoad;
 			if(myTransform.position.x>8){
-				moveMentSpeed*=-1;
+				moveMentSpeed=-Mathf.Abs(moveMentSpeed);
 				// The sign of the x scale flips the sprite to face the new direction.
 				myTransform.localScale=new Vector3(-0.2578824f,-3.943118f,0);
 			}
 			else if(myTransform.position.x<-8){
-				moveMentSpeed*=-1;
+				moveMentSpeed=Mathf.Abs(moveMentSpeed);
 				myTransform.localScale=new Vector3(0.2578824f,-3.943118f,0);
 			}
 		}

@@ -286,6 +286,10 @@ public class GameTests : Play
 			turned |= facing > 0;
 		}
 		Assert.True(turned);
+		peasant.position = new Vector3(9.5f, peasant.position.y);
+		player.health = 1;
+		Run(2);
+		Assert.InRange(peasant.position.x, -8, 8);
 	}
 
 	[Fact]
@@ -321,6 +325,8 @@ public class GameTests : Play
 		Assert.Equal("blue_jump", crawl.AnimationName);
 		Assert.Equal(10, crawl.timeScale);
 		Run(1);
+		Assert.Equal("crawl_all", crawl.AnimationName);
+		Assert.Equal(3, crawl.timeScale);
 		Assert.Equal("Fly-All", skeleton.AnimationName);
 		Tap();
 		Run(1);
