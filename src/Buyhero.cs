@@ -89,7 +89,7 @@ public class Buyhero : MonoBehaviour {
 			// A "PLAY" label means the hero is owned, so pressing selects it and starts the game.
 			if(btngoldvalue[charindex].GetComponent<Text>().text != "PLAY")
 			{
-				int intgxu = PlayerPrefs.GetInt("keysu");
+				int balance = PlayerPrefs.GetInt("keysu");
 				Debug.Log ("hero" +charindex + "coin" + coin);
 				if(PlayerPrefs.HasKey("unlockchar" + charindex)) 
 				{
@@ -97,13 +97,13 @@ public class Buyhero : MonoBehaviour {
 					PlayerPrefs.SetInt("CHAR_INDEX",charindex);
 				}
 				else
-					if (intgxu + coin >= 0)
+					if (balance + coin >= 0)
 					{	
 						Debug.Log ("enough money!");
 						PlayerPrefs.SetInt("CHAR_INDEX",charindex);
 						PlayerPrefs.SetInt("unlockchar" + charindex,1);
 						// Coin is added to the balance, so prices arrive negative.
-						PlayerPrefs.SetInt("keysu",intgxu+coin );
+						PlayerPrefs.SetInt("keysu",balance+coin );
 
 						 
 						btngoldvalue[charindex].GetComponent<Text>().text = "PLAY";
@@ -142,19 +142,19 @@ public class Buyhero : MonoBehaviour {
 			mouseclick.Play(); 
 		} 
 						Debug.Log ("hero" +charindex + "gem" + gem);
-						int intgxu = PlayerPrefs.GetInt("keydiamond");
+						int balance = PlayerPrefs.GetInt("keydiamond");
 						 
 						if(PlayerPrefs.HasKey("unlockchar" + charindex))
 						{
 							PlayerPrefs.SetInt("CHAR_INDEX",charindex);
 						}
-						else if (intgxu + gem >= 0)
+						else if (balance + gem >= 0)
 						{	
 							Debug.Log ("enough money gem!");
 							PlayerPrefs.SetInt("CHAR_INDEX",charindex);
 							PlayerPrefs.SetInt("unlockchar" + charindex,1);
 							// Gem price is added to the balance as with coins.
-							PlayerPrefs.SetInt("keydiamond",intgxu+gem );
+							PlayerPrefs.SetInt("keydiamond",balance+gem );
 
 							 
 							btngoldvalue[charindex].GetComponent<Text>().text = "PLAY";
