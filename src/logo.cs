@@ -9,10 +9,10 @@ public class logo : MonoBehaviour {
 	    // Stretch the texture over the whole screen.
 	    guiTexture.pixelInset = new Rect(0, 0, Screen.width, Screen.height);
         // Load the next level after two seconds unless a click does it first.
-        Invoke("a1", 2);
+        Invoke("loadLevel", 2);
 	}
 	
-    void a1()
+    void loadLevel()
     {
         Application.LoadLevel(levelId);
     }
