@@ -26,7 +26,7 @@ public class GameController : MonoBehaviour {
 	int startcointopow;
 	bool congratimetips;
 	bool blockback;
-	private int i = 0;
+	private int tutorialPetStep = 0;
 	private int createcreep;
 
 	void Awake()
@@ -105,13 +105,13 @@ public class GameController : MonoBehaviour {
 	}
     IEnumerator createtutorialpet()
     {
-        // Nothing in this loop changes i, so it keeps spawning a pet every 4 seconds until Update
-        // sets i, which happens once "pet4" exists.
-        while (i < 1)
+        // Nothing in this loop changes tutorialPetStep, so it keeps spawning a pet every 4 seconds
+        // until Update sets it, which happens once "pet4" exists.
+        while (tutorialPetStep < 1)
         {
-            Debug.Log("curren i: " + i);
-			// With i at 0 this always uses pet[2].
-			Instantiate(pet[i + 2], new Vector3(Random.Range(-10, 10), 50), Quaternion.identity);
+            Debug.Log("curren i: " + tutorialPetStep);
+			// With tutorialPetStep at 0 this always uses pet[2].
+			Instantiate(pet[tutorialPetStep + 2], new Vector3(Random.Range(-10, 10), 50), Quaternion.identity);
             yield return new WaitForSeconds(4f);
         }
     }
@@ -127,20 +127,20 @@ public class GameController : MonoBehaviour {
 		{
 			tipmes.text = string.Empty;
 		}
-		// i goes 0 to 1 once "pet4" is saved, then 1 to 2 on the next frame, which ends the
-		// tutorial; i stays at 2 afterwards.
+		// tutorialPetStep goes 0 to 1 once "pet4" is saved, then 1 to 2 on the next frame, which
+		// ends the tutorial; it stays at 2 afterwards.
 		if(IsStartTutorial && Time.timeScale != 0)
 		{
-			if (PlayerPrefs.HasKey("pet4") && i == 0) {
-                        i++;
+			if (PlayerPrefs.HasKey("pet4") && tutorialPetStep == 0) {
+                        tutorialPetStep++;
 			}
-			else if(i == 1)
+			else if(tutorialPetStep == 1)
 			{
                 PlayerPrefs.SetInt("tutorial",0);
 				IsStartTutorial = false;
 				InvokeRepeating("createItem",4, 1);
 				timeenemy = 1F/config.maxenemy;
-                i = 2;
+                tutorialPetStep = 2;
                 Debug.Log("end tutorial!");
 			}
             
