@@ -13,11 +13,11 @@ public class climbingEnemy : MonoBehaviour
         thisTransform = transform;
         // Delay is -40 divided by the vertical scroll speed, so a downward speed of -20 gives 2
         // seconds; a positive speed gives a negative delay.
-        Invoke("trowShuriken",-40/staticSpeed.scrollingSpeed.y);
+        Invoke("throwShuriken",-40/staticSpeed.scrollingSpeed.y);
         Debug.Log((40 / staticSpeed.scrollingSpeed.y) + "time fire");
     }
 
-    void trowShuriken() {
+    void throwShuriken() {
         // The star spawns one unit right of and one below the enemy.
         Instantiate(Shuriken, new Vector3(thisTransform.position.x + 1, thisTransform.position.y - 1, thisTransform.position.z), Quaternion.identity);   
              

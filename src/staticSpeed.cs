@@ -22,18 +22,18 @@ public class staticSpeed : MonoBehaviour {
 		
 		// figure out how much to scale each axis
 		
-		Camera thiscamear = GetComponent<Camera>();
+		Camera thiscamera = GetComponent<Camera>();
 		// Screens narrower than 0.61 width per height get a larger view. A 9:16 screen (0.5625)
 		// gets 28.4, while 10:16 (0.625) keeps the scene's size.
 		if (targetaspect < 0.61)
 		{
 			Debug.Log("resize");
-			thiscamear.orthographicSize = 26.7f;
+			thiscamera.orthographicSize = 26.7f;
 			if(targetaspect<0.57){
-				thiscamear.orthographicSize = 28.4f;
+				thiscamera.orthographicSize = 28.4f;
 			}
 			
-			thiscamear.transform.position=new Vector3(0,1,thiscamear.transform.position.z);
+			thiscamera.transform.position=new Vector3(0,1,thiscamera.transform.position.z);
 
 		
 		}
