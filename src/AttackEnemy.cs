@@ -22,7 +22,7 @@ public class AttackEnemy : MonoBehaviour {
 		} else {
 				// Dividing by timeScale cancels slow motion, so at timeScale 0.5 each frame's step
 				// doubles.
-				transform.position = Vector3.MoveTowards (transform.position, target.position, Time.deltaTime * 150f*1/Time.timeScale);
+				transform.position = Vector3.MoveTowards (transform.position, target.position, Time.deltaTime * 150f/Time.timeScale);
 		}
 	}
 

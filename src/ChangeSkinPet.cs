@@ -26,7 +26,7 @@ public class ChangeSkinPet : MonoBehaviour {
 			return;
 		}
 
-		string name = skeletonAnimation.AnimationName.ToString();
+		string name = skeletonAnimation.AnimationName;
 		if (Time.timeScale > 0) {
 			// Counters the global time scale so the pet animates at normal speed in slow motion;
 			// skipped at 0 to avoid dividing by zero.

@@ -11,7 +11,7 @@ public class VunglePlugin : MonoBehaviour {
 		AndroidJavaClass UnityPlayer = new    AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject currentActivity = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 		// Passes the object's name, not the object itself.
-		currentActivity.Call("ADInit", ID, gameobjectname.name.ToString());
+		currentActivity.Call("ADInit", ID, gameobjectname.name);
 	}
 	
 	public static void VungleShow(){

@@ -12,6 +12,6 @@ public class loaddiamond : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 			// Refreshes the gem balance every frame.
-			GetComponent<Text>().text = ""+ PlayerPrefs.GetInt("keydiamond")+"";
+			GetComponent<Text>().text = ""+ PlayerPrefs.GetInt("keydiamond");
 	}
 }

@@ -12,6 +12,6 @@ public class loadgold : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 			// Refreshes the coin balance every frame.
-			GetComponent<Text>().text = ""+ PlayerPrefs.GetInt("keysu")+"";
+			GetComponent<Text>().text = ""+ PlayerPrefs.GetInt("keysu");
 	}
 }

@@ -37,7 +37,7 @@ public class petcontroller2 : MonoBehaviour
             {
                 // Fires one second after the press, and only while the player's animation is
                 // playing.
-                base.Invoke("calljump", 1);
+                Invoke("calljump", 1);
             }
             
         }

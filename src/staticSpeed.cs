@@ -18,7 +18,7 @@ public class staticSpeed : MonoBehaviour {
 			googleAnalytics.StartSession() ;
 		}
 
-		float targetaspect = (float)Screen.width / (float)Screen.height;
+		float targetaspect = (float)Screen.width / Screen.height;
 		
 		// figure out how much to scale each axis
 		
