@@ -4,7 +4,7 @@ using Spine;
 using Random = UnityEngine.Random;
 
 /// <summary>
-/// Declared in playcontrol.cs, but the class is named playanimation.
+/// Has no behaviour: both Unity callbacks are empty.
 /// </summary>
 public class playanimation : MonoBehaviour {
 
